@@ -144,6 +144,8 @@ public class PlayerCar_Script : MonoBehaviour {
 					invokeOnceForStoping=false;
 					StartCoroutine(stopAfterSomeTime());
 				}							
+				FrontLeftWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * (int)inputTorque;
+				FrontRightWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * (int)inputTorque;
 			}
 			else
 			{
