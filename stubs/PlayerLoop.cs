@@ -69,6 +69,7 @@ namespace UnityEngine
 				afterFixedUpdate?.Invoke();
 			}
 			Broadcast("Update");
+			// The tolerance keeps a wait of n frames' time at n frames, though 0.02 is not exact in binary.
 			foreach (var routine in routines.ToArray())
 				if (routine.yieldFrame < frame && clock + 1e-5 >= routine.wakeTime && !Step(routine))
 					routines.Remove(routine);
@@ -84,7 +85,7 @@ namespace UnityEngine
 		static void Broadcast(string message)
 		{
 			foreach (var behaviour in behaviours.ToArray())
-				if (behaviour.enabled && behaviours.Contains(behaviour)) Send(behaviour, message);
+				if (behaviour.enabled) Send(behaviour, message);
 		}
 
 		static void Send(MonoBehaviour behaviour, string message)
