@@ -78,8 +78,9 @@ namespace RaceHost
 					Frame();
 					break;
 				case ("touch", 2):
-					Frame(new Touch { phase = TouchPhase.Began, position = Centre(words[1]) });
-					Frame(new Touch { phase = TouchPhase.Ended, position = Centre(words[1]) });
+					var place = Centre(words[1]);
+					Frame(new Touch { phase = TouchPhase.Began, position = place });
+					Frame(new Touch { phase = TouchPhase.Ended, position = place });
 					break;
 				case ("hold", 3):
 					var touch = new Touch { phase = TouchPhase.Began, position = Centre(words[1]) };

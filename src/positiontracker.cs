@@ -33,7 +33,9 @@ public class positiontracker : MonoBehaviour {
 			else if(Constant_Init.cPlayerCheckpointCrossed[i]<Constant_Init.playerCheckpointCrossed)
 				playerPosition--;
 		}
-		Constant_Init.playerPosition=playerPosition;
+		// Once the player has finished, the place that decided gameState stands for the end screen.
+		if(Constant_Init.gameState<1)
+			Constant_Init.playerPosition=playerPosition;
 		
 		poslabel.text=Constant_Strings.POSITION+ ": "+ Constant_Init.playerPosition + " / "+(Constant_Init.noOfCars);
 		updatePositionTraker(0,Constant_Init.cPlayerCheckpointCrossed[0]);

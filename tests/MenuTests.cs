@@ -59,9 +59,12 @@ public class MenuTests : RaceTest
 		Assert.Equal(-1, Constant_Init.gameState);
 
 		Constant_Init.gameState = 1;
-		var output = Run("wait 0.02", "touch ExitToMainMenu");
+		Run("wait 0.02");
+		var output = Run("touch ExitToMainMenu");
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Contains("main menu, which is not part of this code", output);
+		Assert.DoesNotContain("error:", output);
+		Assert.Contains("sounds: ButtonClip", output);
 	}
 
 	[Fact]
@@ -93,13 +96,12 @@ public class MenuTests : RaceTest
 	[Fact]
 	public void TheWinnersScreenNamesThePlayersPlace()
 	{
-		Race();
-		Run("touch PauseButton");
-		Constant_Init.playerCheckpointCrossed = 3;
-		Constant_Init.cPlayerCheckpointCrossed = new[] { 4, 5, 1, 0 };
-		Constant_Init.gameState = 1;
-		Run("wait 0.02");
-		Assert.Equal("3rd Place", Text("PLACE_TEXT"));
+		// Three reverse bursts leave the player to cross the line just behind ComputerCar1.
+		Run("load 1", "wait 5.2");
+		for (int i = 0; i < 3; i++) Run("hold reversebutton 1", "wait 2");
+		RaceToTheEnd();
+		Assert.Equal(1, Constant_Init.gameState);
+		Assert.Equal("2nd Place", Text("PLACE_TEXT"));
 	}
 
 	[Fact]
