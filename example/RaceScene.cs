@@ -1,7 +1,7 @@
 // The host's part: builds the race scene that the scripts in src/ expect, as the engine would load
 // it from the scene file. Art, fonts and sounds are blank placeholders, each named.
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace RaceHost
@@ -193,11 +193,7 @@ namespace RaceHost
 
 		static Texture2D Texture(string name) => new Texture2D(1, 1) { name = name };
 
-		static Texture2D[] Textures(string field, int count)
-		{
-			var list = new List<Texture2D>();
-			for (int i = 0; i < count; i++) list.Add(Texture($"{field}[{i}]"));
-			return list.ToArray();
-		}
+		static Texture2D[] Textures(string field, int count) =>
+			Enumerable.Range(0, count).Select(i => Texture($"{field}[{i}]")).ToArray();
 	}
 }

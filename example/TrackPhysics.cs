@@ -45,8 +45,8 @@ namespace RaceHost
 
 		/// <summary>
 		/// Moves each car forward or back along the track, as it faces, and turns it toward a point a
-		/// little ahead on the track, as it faces; a car whose constraints freeze a position axis stays put. A car that a script
-		/// has moved is first put on the nearest point of the track.
+		/// little ahead on the track; a car whose constraints freeze a position axis stays put. A car
+		/// that a script has moved is first put on the nearest point of the track.
 		/// </summary>
 		public void Step()
 		{
