@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The shared text table that the screens read. It has no text of its own: setLanguageStrings has
-/// one language table copy its text in, and a table that leaves fields out leaves them as they were.
+/// one language table copy all its text in.
 /// </summary>
 public class Constant_Strings : MonoBehaviour {
 public static string WINNER;

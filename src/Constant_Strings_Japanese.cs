@@ -4,8 +4,7 @@ using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 /// <summary>
-/// Language pack whose strings are all static and shared by every instance. It defines only 30 of
-/// the interface entries.
+/// Language pack whose strings are all static and shared by every instance.
 /// </summary>
 [Serializable]
 public class Constant_Strings_Japanese : MonoBehaviour
@@ -110,10 +109,32 @@ public class Constant_Strings_Japanese : MonoBehaviour
     [NonSerialized]
     public static String TRACK1_TEXT = "トラック1";
 
+    [NonSerialized]
+    public static String LANGUAGE_TEXT = "言語";
+
+    [NonSerialized]
+    public static String HELP1_TILT_TEXT = "左に電話を傾けて、あなたの車を左に操縦する";
+
+    [NonSerialized]
+    public static String HELP2_TILT_TEXT = "右に電話を傾けて、あなたの車を右に操縦する";
+
+    [NonSerialized]
+    public static String LOADING_TEXT = "読み込み中.......";
+
+    [NonSerialized]
+    public static String SOUND_ON_OFF = "サウンド";
+
+    [NonSerialized]
+    public static String NEXT_TEXT = "次へ";
+
+    [NonSerialized]
+    public static String TILTCONTROLS_TEXT = "傾き操作";
+
+    [NonSerialized]
+    public static String TOUCHCONTROLS_TEXT = "タッチ操作";
+
     /// <summary>
-    /// Writes only these 30 entries into Constant_Strings. LANGUAGE_TEXT, the tilt help texts,
-    /// LOADING_TEXT, SOUND_ON_OFF, NEXT_TEXT and the two control labels are not touched, so they
-    /// keep whatever value was in the table before this call.
+    /// Copies all 38 entries into Constant_Strings, so no text of a previous language is left.
     /// </summary>
     public virtual void setLangStrings()
     {
@@ -147,6 +168,14 @@ public class Constant_Strings_Japanese : MonoBehaviour
         Constant_Strings.SELECTTRACK_TEXT = SELECTTRACK_TEXT;
         Constant_Strings.TOUCHTOSTART_TEXT = TOUCHTOSTART_TEXT;
         Constant_Strings.TRACK1_TEXT = TRACK1_TEXT;
+        Constant_Strings.LANGUAGE_TEXT = LANGUAGE_TEXT;
+        Constant_Strings.HELP1_TILT_TEXT = HELP1_TILT_TEXT;
+        Constant_Strings.HELP2_TILT_TEXT = HELP2_TILT_TEXT;
+        Constant_Strings.LOADING_TEXT = LOADING_TEXT;
+        Constant_Strings.SOUND_ON_OFF = SOUND_ON_OFF;
+        Constant_Strings.NEXT_TEXT = NEXT_TEXT;
+        Constant_Strings.TILTCONTROLS_TEXT = TILTCONTROLS_TEXT;
+        Constant_Strings.TOUCHCONTROLS_TEXT = TOUCHCONTROLS_TEXT;
     }
 
     /// <summary>

@@ -242,8 +242,8 @@ public class buttoninput : MonoBehaviour
 		// Linear rolloff with volume 0.8 keeps clicks just below full level.
 		ButtonAudio.volume = 0.8f;
 		ButtonAudio.rolloffMode = AudioRolloffMode.Linear;
-		// flag starts true, so the countdown begins straight from Start. Clearing it stops
-		// LevelStartButton from starting a second countdown.
+		// flag starts true, so the countdown begins straight from Start. Cleared in the inspector,
+		// it leaves the start to LevelStartButton.
 		if (flag == z)
 		{
 			laplabel.enabled = true;
@@ -561,10 +561,9 @@ public class buttoninput : MonoBehaviour
 					else if (LevelStartButton.HitTest(touch.position) && LevelStartButton.enabled == y)
 					{
 						PlayButtonSound();
-						// The race can start here only while flag is still true, which happens
-						// only if it was set false in the inspector. After a start, flag is false,
-						// so further taps do nothing.
-						if (flag == y)
+						// The race starts here only if flag was set false in the inspector, so
+						// Start did not start it. The button then hides, so further taps do nothing.
+						if (flag != y)
 						{
 							laplabel.enabled = true;
 							speedlabel.enabled = true;

@@ -33,6 +33,22 @@ public class RaceStartTests : RaceTest
 	}
 
 	[Fact]
+	public void AStartClearedInTheInspectorWaitsForTheStartButton()
+	{
+		var build = PlayerLoop.buildScene;
+		PlayerLoop.buildScene = level => { build(level); Find<buttoninput>("HUD").flag = false; };
+		Run("load 1", "wait 6");
+		Assert.Equal(-1, Constant_Init.gameState);
+		Assert.False(Shown("onetwothreego") || Shown("PauseButton"));
+
+		Run("touch LevelStartButton");
+		Assert.False(Shown("LevelStartButton"));
+		Assert.True(Shown("onetwothreego") && Shown("PauseButton") && Shown("leftbutton"));
+		Run("wait 5");
+		Assert.Equal(0, Constant_Init.gameState);
+	}
+
+	[Fact]
 	public void TiltControlsShowTheTiltReverseButtonAndSteerWithTheTilt()
 	{
 		var output = Run("set IsTouchControls false", "set SoundOffOn 0", "load 1");
@@ -84,11 +100,12 @@ public class RaceStartTests : RaceTest
 	}
 
 	[Fact]
-	public void ATableThatLeavesFieldsOutKeepsThePreviousLanguagesText()
+	public void JapaneseLeavesNoTextOfTheLanguageBefore()
 	{
 		Run("pref SelectedLang 2", "load 1");
 		Run("pref SelectedLang 8", "load 1");
-		Assert.Equal("Laden.......", Text("LOADING_TEXT"));
+		Assert.Equal(Constant_Strings_Japanese.LOADING_TEXT, Text("LOADING_TEXT"));
+		Assert.Equal(Constant_Strings_Japanese.TOUCHCONTROLS_TEXT, Constant_Strings.TOUCHCONTROLS_TEXT);
 		Assert.StartsWith(Constant_Strings_Japanese.LAP + ": 1", Text("laplabel"));
 	}
 
