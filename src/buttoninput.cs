@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class buttoninput : MonoBehaviour
@@ -332,15 +331,14 @@ public class buttoninput : MonoBehaviour
 		RESTART_TEXT.text = Constant_Strings.RESTART;
 		RESUME_TEXT.text = Constant_Strings.RESUME;
 		RETRY_TEXT.text = Constant_Strings.RETRY;
-		// Boo runtime concatenation joins strings and numbers into the label text.
-		PAUSEDTITLE_TEXT.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("/// ", Constant_Strings.PAUSED), " ///");
+		PAUSEDTITLE_TEXT.text = "/// " + Constant_Strings.PAUSED + " ///";
 		WINNER_TEXT.text = Constant_Strings.LOOSER;
 		PLACE_TEXT.text = Constant_Strings.TRY_NEXT_TIME;
 		// The lap and position labels are built once here from the current static values. Changing
 		// the counts later does not update them from this method.
-		laplabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Constant_Strings.LAP, ": "), Constant_Init.lapCount), " / "), Constant_Init.noOfLaps);
-		speedlabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Constant_Strings.SPEED, ": 0 "), Constant_Strings.KM_HR);
-		poslabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Constant_Strings.POSITION, ": "), Constant_Init.playerPosition), " / "), Constant_Init.noOfCars);
+		laplabel.text = Constant_Strings.LAP + ": " + Constant_Init.lapCount + " / " + Constant_Init.noOfLaps;
+		speedlabel.text = Constant_Strings.SPEED + ": 0 " + Constant_Strings.KM_HR;
+		poslabel.text = Constant_Strings.POSITION + ": " + Constant_Init.playerPosition + " / " + Constant_Init.noOfCars;
 	}
 
 	/// <summary>

@@ -1,15 +1,6 @@
-// Stand-in for the two members of the Boo and UnityScript runtimes that the scripts use; NuGet
-// serves neither runtime.
+// Stand-in for the one member of the UnityScript runtime that the scripts use; NuGet does not serve
+// that runtime.
 using System.Collections.Generic;
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		/// <summary>Boo's +: joins a string with a string or a number.</summary>
-		public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-	}
-}
 
 namespace UnityScript.Lang
 {
