@@ -138,17 +138,16 @@ public class buttoninput : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool z = true;
 		// A stored value of -1 means no language was saved, so the system language is used
 		// instead.
-		int a = PlayerPrefs.GetInt("SelectedLang", -1);
-		if (a == -1)
+		int savedLang = PlayerPrefs.GetInt("SelectedLang", -1);
+		if (savedLang == -1)
 		{
 			Constant_Strings.setSystemLanguage();
 		}
 		else
 		{
-			Constant_Init.selectedLang = a;
+			Constant_Init.selectedLang = savedLang;
 		}
 		Constant_Strings.setLanguageStrings(Constant_Init.selectedLang);
 		useGUILayout = false;
@@ -188,7 +187,7 @@ public class buttoninput : MonoBehaviour
 		LoadingScreen = (GUITexture)GameObject.Find("LoadingScreen").GetComponent(typeof(GUITexture));
 		LOADING_TEXT = (GUIText)GameObject.Find("LOADING_TEXT").GetComponent(typeof(GUIText));
 		mainCamera = (Camera)GameObject.Find("Main Camera").GetComponent(typeof(Camera));
-		backgroundMusic = (AudioSource)base.transform.GetComponent(typeof(AudioSource));
+		backgroundMusic = (AudioSource)transform.GetComponent(typeof(AudioSource));
 		leftbutton = (GUITexture)GameObject.Find("leftbutton").GetComponent(typeof(GUITexture));
 		rightbutton = (GUITexture)GameObject.Find("rightbutton").GetComponent(typeof(GUITexture));
 		// SoundOffOn == 1 means sound is on. The same test gates every sound in this class.
@@ -243,7 +242,7 @@ public class buttoninput : MonoBehaviour
 		ButtonAudio.rolloffMode = AudioRolloffMode.Linear;
 		// flag starts true, so the countdown begins straight from Start. Cleared in the inspector,
 		// it leaves the start to LevelStartButton.
-		if (flag == z)
+		if (flag)
 		{
 			laplabel.enabled = true;
 			speedlabel.enabled = true;
@@ -277,7 +276,7 @@ public class buttoninput : MonoBehaviour
 			rotateAroundAnObject.enabled = false;
 			smoothFollow.enabled = true;
 			flag = false;
-			StartCoroutine(doSomeStuff());
+			StartCoroutine(runCountdown());
 		}
 		// Scaling has to come before setLabelText (font choice depends on isipadMode) and before
 		// positiontrackerlength is read (it needs the scaled track bar height).
@@ -343,63 +342,61 @@ public class buttoninput : MonoBehaviour
 
 	/// <summary>
 	/// Layout is authored for a 480x320 screen and is multiplied in place. Running this twice would
-	/// compound the scale, so it must run only once per scene load. Example at 1280x720: num =
-	/// 2.667 and num2 = 2.25, so an inset at (30, 20) with size 40x40 becomes (80, 45) with size
-	/// 106.7x106.7.
+	/// compound the scale, so it must run only once per scene load. Example at 1280x720:
+	/// widthScale = 2.667 and heightScale = 2.25, so an inset at (30, 20) with size 40x40 becomes
+	/// (80, 45) with size 106.7x106.7.
 	/// </summary>
 	public virtual void setButtonPositionsForiPhone()
 	{
-		int width = Screen.width;
-		int height = Screen.height;
-		float num = (float)width / 480f;
-		float num2 = (float)height / 320f;
+		float widthScale = Screen.width / 480f;
+		float heightScale = Screen.height / 320f;
 		// Tablet mode turns on when the width scale is at least 2, so a screen 960 or more pixels
 		// wide counts as a tablet. For example, 960/480 = 2.0. This must run before setLabelText,
 		// because setLabelText picks its fonts from isipadMode.
-		if (!(num < 2L))
+		if (widthScale >= 2f)
 		{
 			isipadMode = true;
 		}
-		// Plain buttons scale their height by the horizontal factor num, so they stay
+		// Plain buttons scale their height by the horizontal factor widthScale, so they stay
 		// square-proportioned. Full-screen items such as the overlay, title, countdown and track
-		// bar scale their height by num2, so they fill the screen vertically.
-		ExitToMainMenu.pixelInset = new Rect(ExitToMainMenu.pixelInset.x * num, ExitToMainMenu.pixelInset.y * num2, ExitToMainMenu.pixelInset.width * num, ExitToMainMenu.pixelInset.height * num);
-		Restart.pixelInset = new Rect(Restart.pixelInset.x * num, Restart.pixelInset.y * num2, Restart.pixelInset.width * num, Restart.pixelInset.height * num);
-		Retry.pixelInset = new Rect(Retry.pixelInset.x * num, Retry.pixelInset.y * num2, Retry.pixelInset.width * num, Retry.pixelInset.height * num);
-		Resume.pixelInset = new Rect(Resume.pixelInset.x * num, Resume.pixelInset.y * num2, Resume.pixelInset.width * num, Resume.pixelInset.height * num);
-		NextLevel.pixelInset = new Rect(NextLevel.pixelInset.x * num, NextLevel.pixelInset.y * num2, NextLevel.pixelInset.width * num, NextLevel.pixelInset.height * num);
-		TransparentScreen.pixelInset = new Rect(TransparentScreen.pixelInset.x * num, TransparentScreen.pixelInset.y * num2, TransparentScreen.pixelInset.width * num, TransparentScreen.pixelInset.height * num2);
-		paused_title.pixelInset = new Rect(paused_title.pixelInset.x * num, paused_title.pixelInset.y * num2, paused_title.pixelInset.width * num, paused_title.pixelInset.height * num2);
-		PauseButton.pixelInset = new Rect(PauseButton.pixelInset.x * num, PauseButton.pixelInset.y * num2, PauseButton.pixelInset.width * num, PauseButton.pixelInset.height * num);
-		NitroButton.pixelInset = new Rect(NitroButton.pixelInset.x * num, NitroButton.pixelInset.y * num2, NitroButton.pixelInset.width * num, NitroButton.pixelInset.height * num);
-		leftbutton.pixelInset = new Rect(leftbutton.pixelInset.x * num, leftbutton.pixelInset.y * num2, leftbutton.pixelInset.width * num, leftbutton.pixelInset.height * num);
-		rightbutton.pixelInset = new Rect(rightbutton.pixelInset.x * num, rightbutton.pixelInset.y * num2, rightbutton.pixelInset.width * num, rightbutton.pixelInset.height * num);
-		reversebutton.pixelInset = new Rect(reversebutton.pixelInset.x * num, reversebutton.pixelInset.y * num2, reversebutton.pixelInset.width * num, reversebutton.pixelInset.height * num);
-		Tilt_reversebutton.pixelInset = new Rect(Tilt_reversebutton.pixelInset.x * num, Tilt_reversebutton.pixelInset.y * num2, Tilt_reversebutton.pixelInset.width * num, Tilt_reversebutton.pixelInset.height * num);
-		LevelStartButton.pixelInset = new Rect(LevelStartButton.pixelInset.x * num, LevelStartButton.pixelInset.y * num2, LevelStartButton.pixelInset.width * num, LevelStartButton.pixelInset.height * num2);
-		onetwothreego.pixelInset = new Rect(onetwothreego.pixelInset.x * num, onetwothreego.pixelInset.y * num2, onetwothreego.pixelInset.width * num, onetwothreego.pixelInset.height * num2);
-		CarColor0.pixelInset = new Rect(CarColor0.pixelInset.x * num, CarColor0.pixelInset.y * num2, CarColor0.pixelInset.width * num, CarColor0.pixelInset.height * num2);
-		CarColor1.pixelInset = new Rect(CarColor1.pixelInset.x * num, CarColor1.pixelInset.y * num2, CarColor1.pixelInset.width * num, CarColor1.pixelInset.height * num2);
-		CarColor2.pixelInset = new Rect(CarColor2.pixelInset.x * num, CarColor2.pixelInset.y * num2, CarColor2.pixelInset.width * num, CarColor2.pixelInset.height * num2);
-		CarColor3.pixelInset = new Rect(CarColor3.pixelInset.x * num, CarColor3.pixelInset.y * num2, CarColor3.pixelInset.width * num, CarColor3.pixelInset.height * num2);
-		CarColor4.pixelInset = new Rect(CarColor4.pixelInset.x * num, CarColor4.pixelInset.y * num2, CarColor4.pixelInset.width * num, CarColor4.pixelInset.height * num2);
-		PositionTrackBar.pixelInset = new Rect(PositionTrackBar.pixelInset.x * num, PositionTrackBar.pixelInset.y * num2, PositionTrackBar.pixelInset.width * num, PositionTrackBar.pixelInset.height * num2);
-		LoadingScreen.pixelInset = new Rect(LoadingScreen.pixelInset.x * num, LoadingScreen.pixelInset.y * num2, LoadingScreen.pixelInset.width * num, LoadingScreen.pixelInset.height * num2);
+		// bar scale their height by heightScale, so they fill the screen vertically.
+		ExitToMainMenu.pixelInset = new Rect(ExitToMainMenu.pixelInset.x * widthScale, ExitToMainMenu.pixelInset.y * heightScale, ExitToMainMenu.pixelInset.width * widthScale, ExitToMainMenu.pixelInset.height * widthScale);
+		Restart.pixelInset = new Rect(Restart.pixelInset.x * widthScale, Restart.pixelInset.y * heightScale, Restart.pixelInset.width * widthScale, Restart.pixelInset.height * widthScale);
+		Retry.pixelInset = new Rect(Retry.pixelInset.x * widthScale, Retry.pixelInset.y * heightScale, Retry.pixelInset.width * widthScale, Retry.pixelInset.height * widthScale);
+		Resume.pixelInset = new Rect(Resume.pixelInset.x * widthScale, Resume.pixelInset.y * heightScale, Resume.pixelInset.width * widthScale, Resume.pixelInset.height * widthScale);
+		NextLevel.pixelInset = new Rect(NextLevel.pixelInset.x * widthScale, NextLevel.pixelInset.y * heightScale, NextLevel.pixelInset.width * widthScale, NextLevel.pixelInset.height * widthScale);
+		TransparentScreen.pixelInset = new Rect(TransparentScreen.pixelInset.x * widthScale, TransparentScreen.pixelInset.y * heightScale, TransparentScreen.pixelInset.width * widthScale, TransparentScreen.pixelInset.height * heightScale);
+		paused_title.pixelInset = new Rect(paused_title.pixelInset.x * widthScale, paused_title.pixelInset.y * heightScale, paused_title.pixelInset.width * widthScale, paused_title.pixelInset.height * heightScale);
+		PauseButton.pixelInset = new Rect(PauseButton.pixelInset.x * widthScale, PauseButton.pixelInset.y * heightScale, PauseButton.pixelInset.width * widthScale, PauseButton.pixelInset.height * widthScale);
+		NitroButton.pixelInset = new Rect(NitroButton.pixelInset.x * widthScale, NitroButton.pixelInset.y * heightScale, NitroButton.pixelInset.width * widthScale, NitroButton.pixelInset.height * widthScale);
+		leftbutton.pixelInset = new Rect(leftbutton.pixelInset.x * widthScale, leftbutton.pixelInset.y * heightScale, leftbutton.pixelInset.width * widthScale, leftbutton.pixelInset.height * widthScale);
+		rightbutton.pixelInset = new Rect(rightbutton.pixelInset.x * widthScale, rightbutton.pixelInset.y * heightScale, rightbutton.pixelInset.width * widthScale, rightbutton.pixelInset.height * widthScale);
+		reversebutton.pixelInset = new Rect(reversebutton.pixelInset.x * widthScale, reversebutton.pixelInset.y * heightScale, reversebutton.pixelInset.width * widthScale, reversebutton.pixelInset.height * widthScale);
+		Tilt_reversebutton.pixelInset = new Rect(Tilt_reversebutton.pixelInset.x * widthScale, Tilt_reversebutton.pixelInset.y * heightScale, Tilt_reversebutton.pixelInset.width * widthScale, Tilt_reversebutton.pixelInset.height * widthScale);
+		LevelStartButton.pixelInset = new Rect(LevelStartButton.pixelInset.x * widthScale, LevelStartButton.pixelInset.y * heightScale, LevelStartButton.pixelInset.width * widthScale, LevelStartButton.pixelInset.height * heightScale);
+		onetwothreego.pixelInset = new Rect(onetwothreego.pixelInset.x * widthScale, onetwothreego.pixelInset.y * heightScale, onetwothreego.pixelInset.width * widthScale, onetwothreego.pixelInset.height * heightScale);
+		CarColor0.pixelInset = new Rect(CarColor0.pixelInset.x * widthScale, CarColor0.pixelInset.y * heightScale, CarColor0.pixelInset.width * widthScale, CarColor0.pixelInset.height * heightScale);
+		CarColor1.pixelInset = new Rect(CarColor1.pixelInset.x * widthScale, CarColor1.pixelInset.y * heightScale, CarColor1.pixelInset.width * widthScale, CarColor1.pixelInset.height * heightScale);
+		CarColor2.pixelInset = new Rect(CarColor2.pixelInset.x * widthScale, CarColor2.pixelInset.y * heightScale, CarColor2.pixelInset.width * widthScale, CarColor2.pixelInset.height * heightScale);
+		CarColor3.pixelInset = new Rect(CarColor3.pixelInset.x * widthScale, CarColor3.pixelInset.y * heightScale, CarColor3.pixelInset.width * widthScale, CarColor3.pixelInset.height * heightScale);
+		CarColor4.pixelInset = new Rect(CarColor4.pixelInset.x * widthScale, CarColor4.pixelInset.y * heightScale, CarColor4.pixelInset.width * widthScale, CarColor4.pixelInset.height * heightScale);
+		PositionTrackBar.pixelInset = new Rect(PositionTrackBar.pixelInset.x * widthScale, PositionTrackBar.pixelInset.y * heightScale, PositionTrackBar.pixelInset.width * widthScale, PositionTrackBar.pixelInset.height * heightScale);
+		LoadingScreen.pixelInset = new Rect(LoadingScreen.pixelInset.x * widthScale, LoadingScreen.pixelInset.y * heightScale, LoadingScreen.pixelInset.width * widthScale, LoadingScreen.pixelInset.height * heightScale);
 		// GUIText items have only a pixel offset, so only their position is scaled. Their size
 		// comes from the font picked in setLabelText.
-		LOADING_TEXT.pixelOffset = new Vector2(LOADING_TEXT.pixelOffset.x * num, LOADING_TEXT.pixelOffset.y * num2);
-		laplabel.pixelOffset = new Vector2(laplabel.pixelOffset.x * num, laplabel.pixelOffset.y * num2);
-		speedlabel.pixelOffset = new Vector2(speedlabel.pixelOffset.x * num, speedlabel.pixelOffset.y * num2);
-		poslabel.pixelOffset = new Vector2(poslabel.pixelOffset.x * num, poslabel.pixelOffset.y * num2);
-		TOUCHTOSTART_TEXT.pixelOffset = new Vector2(TOUCHTOSTART_TEXT.pixelOffset.x * num, TOUCHTOSTART_TEXT.pixelOffset.y * num2);
-		MAINMENU_TEXT.pixelOffset = new Vector2(MAINMENU_TEXT.pixelOffset.x * num, MAINMENU_TEXT.pixelOffset.y * num2);
-		NEXTLEVEL_TEXT.pixelOffset = new Vector2(NEXTLEVEL_TEXT.pixelOffset.x * num, NEXTLEVEL_TEXT.pixelOffset.y * num2);
-		PAUSEDTITLE_TEXT.pixelOffset = new Vector2(PAUSEDTITLE_TEXT.pixelOffset.x * num, PAUSEDTITLE_TEXT.pixelOffset.y * num2);
-		RESTART_TEXT.pixelOffset = new Vector2(RESTART_TEXT.pixelOffset.x * num, RESTART_TEXT.pixelOffset.y * num2);
-		RESUME_TEXT.pixelOffset = new Vector2(RESUME_TEXT.pixelOffset.x * num, RESUME_TEXT.pixelOffset.y * num2);
-		RETRY_TEXT.pixelOffset = new Vector2(RETRY_TEXT.pixelOffset.x * num, RETRY_TEXT.pixelOffset.y * num2);
-		WINNER_TEXT.pixelOffset = new Vector2(WINNER_TEXT.pixelOffset.x * num, WINNER_TEXT.pixelOffset.y * num2);
-		PLACE_TEXT.pixelOffset = new Vector2(PLACE_TEXT.pixelOffset.x * num, PLACE_TEXT.pixelOffset.y * num2);
+		LOADING_TEXT.pixelOffset = new Vector2(LOADING_TEXT.pixelOffset.x * widthScale, LOADING_TEXT.pixelOffset.y * heightScale);
+		laplabel.pixelOffset = new Vector2(laplabel.pixelOffset.x * widthScale, laplabel.pixelOffset.y * heightScale);
+		speedlabel.pixelOffset = new Vector2(speedlabel.pixelOffset.x * widthScale, speedlabel.pixelOffset.y * heightScale);
+		poslabel.pixelOffset = new Vector2(poslabel.pixelOffset.x * widthScale, poslabel.pixelOffset.y * heightScale);
+		TOUCHTOSTART_TEXT.pixelOffset = new Vector2(TOUCHTOSTART_TEXT.pixelOffset.x * widthScale, TOUCHTOSTART_TEXT.pixelOffset.y * heightScale);
+		MAINMENU_TEXT.pixelOffset = new Vector2(MAINMENU_TEXT.pixelOffset.x * widthScale, MAINMENU_TEXT.pixelOffset.y * heightScale);
+		NEXTLEVEL_TEXT.pixelOffset = new Vector2(NEXTLEVEL_TEXT.pixelOffset.x * widthScale, NEXTLEVEL_TEXT.pixelOffset.y * heightScale);
+		PAUSEDTITLE_TEXT.pixelOffset = new Vector2(PAUSEDTITLE_TEXT.pixelOffset.x * widthScale, PAUSEDTITLE_TEXT.pixelOffset.y * heightScale);
+		RESTART_TEXT.pixelOffset = new Vector2(RESTART_TEXT.pixelOffset.x * widthScale, RESTART_TEXT.pixelOffset.y * heightScale);
+		RESUME_TEXT.pixelOffset = new Vector2(RESUME_TEXT.pixelOffset.x * widthScale, RESUME_TEXT.pixelOffset.y * heightScale);
+		RETRY_TEXT.pixelOffset = new Vector2(RETRY_TEXT.pixelOffset.x * widthScale, RETRY_TEXT.pixelOffset.y * heightScale);
+		WINNER_TEXT.pixelOffset = new Vector2(WINNER_TEXT.pixelOffset.x * widthScale, WINNER_TEXT.pixelOffset.y * heightScale);
+		PLACE_TEXT.pixelOffset = new Vector2(PLACE_TEXT.pixelOffset.x * widthScale, PLACE_TEXT.pixelOffset.y * heightScale);
 	}
 
 	public virtual void PlayButtonSound()
@@ -412,9 +409,7 @@ public class buttoninput : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool y = true;
-		int num = Input.touchCount;
-		if (num > 0)
+		if (Input.touchCount > 0)
 		{
 			// Every touch of the frame is processed, so a multi-touch frame can press several
 			// buttons.
@@ -426,7 +421,7 @@ public class buttoninput : MonoBehaviour
 					// HitTest does not consider whether a texture is hidden, so every check also
 					// requires enabled. Hidden buttons must stay disabled, or they would still
 					// react to touches.
-					if (NitroButton.HitTest(touch.position) && NitroButton.enabled == y && allowNitro)
+					if (NitroButton.HitTest(touch.position) && NitroButton.enabled && allowNitro)
 					{
 						PlayButtonSound();
 						PlayerCar_Script.EngineTorque = 300f;
@@ -437,7 +432,7 @@ public class buttoninput : MonoBehaviour
 					// This is an else-if chain, so a touch fires at most one menu action. The
 					// nitro check above is a separate if, so the same touch can trigger nitro and
 					// also reach this chain.
-					if (PauseButton.HitTest(touch.position) && PauseButton.enabled == y)
+					if (PauseButton.HitTest(touch.position) && PauseButton.enabled)
 					{
 						PlayButtonSound();
 						Constant_Init.gamePaused = true;
@@ -473,7 +468,7 @@ public class buttoninput : MonoBehaviour
 						Time.timeScale = 0f;
 						System.GC.Collect();
 					}
-					else if (Resume.HitTest(touch.position) && Resume.enabled == y)
+					else if (Resume.HitTest(touch.position) && Resume.enabled)
 					{
 						PlayButtonSound();
 						Time.timeScale = 1f;
@@ -511,7 +506,7 @@ public class buttoninput : MonoBehaviour
 						PAUSEDTITLE_TEXT.enabled = false;
 						Constant_Init.gamePaused = false;
 					}
-					else if (Restart.HitTest(touch.position) && Restart.enabled == y)
+					else if (Restart.HitTest(touch.position) && Restart.enabled)
 					{
 						PlayButtonSound();
 						LoadingScreen.enabled = true;
@@ -522,7 +517,7 @@ public class buttoninput : MonoBehaviour
 						Time.timeScale = 1f;
 						Application.LoadLevel(Application.loadedLevel);
 					}
-					else if (Retry.HitTest(touch.position) && Retry.enabled == y)
+					else if (Retry.HitTest(touch.position) && Retry.enabled)
 					{
 						PlayButtonSound();
 						LoadingScreen.enabled = true;
@@ -530,7 +525,7 @@ public class buttoninput : MonoBehaviour
 						Time.timeScale = 1f;
 						Application.LoadLevel(Application.loadedLevel);
 					}
-					else if (NextLevel.HitTest(touch.position) && NextLevel.enabled == y)
+					else if (NextLevel.HitTest(touch.position) && NextLevel.enabled)
 					{
 						LoadingScreen.enabled = true;
 						LOADING_TEXT.enabled = true;
@@ -548,7 +543,7 @@ public class buttoninput : MonoBehaviour
 							Application.LoadLevel(1);
 						}
 					}
-					else if (ExitToMainMenu.HitTest(touch.position) && ExitToMainMenu.enabled == y)
+					else if (ExitToMainMenu.HitTest(touch.position) && ExitToMainMenu.enabled)
 					{
 						LoadingScreen.enabled = true;
 						LOADING_TEXT.enabled = true;
@@ -556,12 +551,12 @@ public class buttoninput : MonoBehaviour
 						Time.timeScale = 1f;
 						Application.LoadLevel(0);
 					}
-					else if (LevelStartButton.HitTest(touch.position) && LevelStartButton.enabled == y)
+					else if (LevelStartButton.HitTest(touch.position) && LevelStartButton.enabled)
 					{
 						PlayButtonSound();
 						// The race starts here only if flag was set false in the inspector, so
 						// Start did not start it. The button then hides, so further taps do nothing.
-						if (flag != y)
+						if (!flag)
 						{
 							laplabel.enabled = true;
 							speedlabel.enabled = true;
@@ -595,7 +590,7 @@ public class buttoninput : MonoBehaviour
 							rotateAroundAnObject.enabled = false;
 							smoothFollow.enabled = true;
 							flag = false;
-							StartCoroutine(doSomeStuff());
+							StartCoroutine(runCountdown());
 						}
 					}
 				}
@@ -707,7 +702,7 @@ public class buttoninput : MonoBehaviour
 	/// This runs the start countdown. The total time is 2 + 2 + 1 + 1 = 6 seconds. The street light
 	/// sound plays on each change, to "two", to "three" and to "go".
 	/// </summary>
-	public virtual IEnumerator doSomeStuff()
+	public virtual IEnumerator runCountdown()
 	{
 		LevelStartButton.enabled = false;
 		TOUCHTOSTART_TEXT.enabled = false;
