@@ -6,10 +6,10 @@ public class DrawWaypointGizmos_Script : MonoBehaviour {
 	/// Draws a unit sphere at this object and every child, in the editor only.
 	/// </summary>
 	public void  OnDrawGizmos (){
-		var componants= gameObject.GetComponentsInChildren(typeof(Transform));
+		var components= gameObject.GetComponentsInChildren(typeof(Transform));
 		Transform childTransform;
-		foreach (var componant in componants){
-			childTransform = (Transform) componant;
+		foreach (var component in components){
+			childTransform = (Transform) component;
 			Gizmos.DrawSphere (childTransform.position , 1.0f);
 		}
 	}

@@ -56,14 +56,13 @@ public class aicar_script : MonoBehaviour {
 		 animationPlaying_Script=(AnimationPlaying)player.GetComponent("AnimationPlaying");
 	}
 	
-	 public  System.Collections.IEnumerator waitForSpomeTimeAfterChangingAngle(){
+	 public  System.Collections.IEnumerator waitForSomeTimeAfterChangingAngle(){
 		yield return new WaitForSeconds(2);
 		flagExecute = true;
 	}
 	
 	
 	public void  FixedUpdate (){
-		var df=true;
 		if(Constant_Init.gameState==-1)return;
 		
 		if(stopNow)    //after touch the data flag
@@ -76,13 +75,13 @@ public class aicar_script : MonoBehaviour {
 			
 			// Wheels spinning backwards below -500 rpm mean the car faces the wrong way. It turns
 			// 180 degrees, and the flag blocks another flip for two seconds.
-			if(EngineRPM <-500 && flagExecute==df){
+			if(EngineRPM <-500 && flagExecute){
 				flagExecute=false;
 				var x=thisTransform.eulerAngles.y+180;
 				var tempRota1 = thisTransform.eulerAngles;
 				tempRota1.y=x;
 				thisTransform.eulerAngles=tempRota1;
-				StartCoroutine(waitForSpomeTimeAfterChangingAngle());
+				StartCoroutine(waitForSomeTimeAfterChangingAngle());
 			}			
 			
 			ShiftGears ();
@@ -143,12 +142,12 @@ public class aicar_script : MonoBehaviour {
 	}
 	
 	public void  GetWaypoints (){
-		var componants= waypointContainer.GetComponentsInChildren(typeof(Transform));
+		var components= waypointContainer.GetComponentsInChildren(typeof(Transform));
 		waypoints = new Array ();
 		
 		Transform transform;
-		foreach (var componant in componants){
-			transform=(Transform)componant;
+		foreach (var component in components){
+			transform=(Transform)component;
 			if(transform != waypointContainer.transform) {
 				waypoints [ waypoints.length] = transform;
 			}

@@ -168,13 +168,7 @@ public class controlbuttons : MonoBehaviour {
 	
 	public virtual void  Update (){
 		
-		bool allok;
-		
-		allok = true;
-		
-		int touchcount = Input.touchCount;
-		
-		if(touchcount>0)
+		if(Input.touchCount>0)
 		{
 			// loop each fingers which is touching
 			for(int i = 0 ; i < Input.touchCount ; i++)
@@ -184,7 +178,7 @@ public class controlbuttons : MonoBehaviour {
 				
 				// The reverse branch is tested first, so a touch over both reverse and a steering
 				// button counts only as reverse.
-				if ((reversebutton.HitTest(touch.position)) && (reversebutton.enabled == allok)){
+				if ((reversebutton.HitTest(touch.position)) && (reversebutton.enabled)){
 					
 					
 					
@@ -234,7 +228,7 @@ public class controlbuttons : MonoBehaviour {
 				}
 				
 				
-				else if ((Tilt_reversebutton.HitTest(touch.position)) && (Tilt_reversebutton.enabled == allok)){
+				else if ((Tilt_reversebutton.HitTest(touch.position)) && (Tilt_reversebutton.enabled)){
 					
 					
 					
@@ -284,7 +278,7 @@ public class controlbuttons : MonoBehaviour {
 				
 				
 				
-				else if ((leftbutton.HitTest(touch.position)) && (leftbutton.enabled == allok)){
+				else if ((leftbutton.HitTest(touch.position)) && (leftbutton.enabled)){
 		
 					if (touch.phase == TouchPhase.Began){
 						leftbutton.texture = leftbuttonglow;
@@ -347,7 +341,7 @@ public class controlbuttons : MonoBehaviour {
 					
 				}
 					
-				else if ((rightbutton.HitTest(touch.position)) && (rightbutton.enabled == allok)){
+				else if ((rightbutton.HitTest(touch.position)) && (rightbutton.enabled)){
 					
 					if (touch.phase == TouchPhase.Began){
 						

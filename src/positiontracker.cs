@@ -38,16 +38,16 @@ public class positiontracker : MonoBehaviour {
 			Constant_Init.playerPosition=playerPosition;
 		
 		poslabel.text=Constant_Strings.POSITION+ ": "+ Constant_Init.playerPosition + " / "+(Constant_Init.noOfCars);
-		updatePositionTraker(0,Constant_Init.cPlayerCheckpointCrossed[0]);
-		updatePositionTraker(1,Constant_Init.cPlayerCheckpointCrossed[1]);
-		updatePositionTraker(2,Constant_Init.cPlayerCheckpointCrossed[2]);
-		updatePositionTraker(3,Constant_Init.cPlayerCheckpointCrossed[3]);
+		updatePositionTracker(0,Constant_Init.cPlayerCheckpointCrossed[0]);
+		updatePositionTracker(1,Constant_Init.cPlayerCheckpointCrossed[1]);
+		updatePositionTracker(2,Constant_Init.cPlayerCheckpointCrossed[2]);
+		updatePositionTracker(3,Constant_Init.cPlayerCheckpointCrossed[3]);
 		// Marker 4 is the player; 0 to 3 are computer cars.
-		updatePositionTraker(4,Constant_Init.playerCheckpointCrossed);
+		updatePositionTracker(4,Constant_Init.playerCheckpointCrossed);
 	}
 	
 	
-	public void  updatePositionTraker ( object carNumber ,   int checkpointCrossed  ){
+	public void  updatePositionTracker ( int carNumber ,   int checkpointCrossed  ){
 		// wayPointCount is zero until the player car's Awake counts waypoints; this avoids
 		// dividing by zero.
 		if(Constant_Init.wayPointCount==0) return;
@@ -56,8 +56,8 @@ public class positiontracker : MonoBehaviour {
 		var currentLength=Constant_Init.positiontrackerlength*checkpointCrossed/(Constant_Init.noOfLaps*Constant_Init.wayPointCount);
 		var ypos=currentLength+7;
 		// pixelInset is a struct, so it is copied, changed and assigned back.
-		Rect inset=CarColor[(int)carNumber].pixelInset;
+		Rect inset=CarColor[carNumber].pixelInset;
 		inset.y=ypos;
-		CarColor[(int)carNumber].pixelInset=inset;
+		CarColor[carNumber].pixelInset=inset;
 	}
 }
