@@ -47,7 +47,7 @@ public class PlayerCar_Script : MonoBehaviour {
 	private Renderer characterRenderer;		
 	
 	//racing time and end animation
-	private  System.Object inputTorque;	
+	private  int inputTorque;	
 	private AnimationPlaying animationPlaying_Script;
 	public GameObject player;
 	public GameObject characterColorGameObject;
@@ -55,7 +55,7 @@ public class PlayerCar_Script : MonoBehaviour {
 	public GameObject Part2ColorGameObject;
 	public GameObject Part3ColorGameObject;
 	public GameObject Part4ColorGameObject;
-	private bool invokeOnceForStoping=true;
+	private bool invokeOnceForStopping=true;
 	
 	/// <summary>
 	/// Runs before any Start or Update, so positiontracker sees wayPointCount before it divides by
@@ -140,12 +140,12 @@ public class PlayerCar_Script : MonoBehaviour {
 			// The race is over once checkpoints reach waypoints times laps, e.g. 8 * 3 = 24; the
 			// flag starts the stop coroutine once.
 			if(waypoints.length*Constant_Init.noOfLaps<=playerCheckpointCrossed){ 			
-				if(invokeOnceForStoping){
-					invokeOnceForStoping=false;
+				if(invokeOnceForStopping){
+					invokeOnceForStopping=false;
 					StartCoroutine(stopAfterSomeTime());
 				}							
-				FrontLeftWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * (int)inputTorque;
-				FrontRightWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * (int)inputTorque;
+				FrontLeftWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * inputTorque;
+				FrontRightWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * inputTorque;
 			}
 			else
 			{
@@ -160,7 +160,7 @@ public class PlayerCar_Script : MonoBehaviour {
 				
 				// Average rpm times circumference gives metres per minute; /60 gives m/s and *3.6
 				// gives km/h. Example: 300 rpm, radius 0.4 is about 45 km/h.
-				var actualSpeed=((FrontLeftWheel.rpm + FrontRightWheel.rpm)/2)*2*3.1415927f*FrontRightWheel.radius/60*3.6f;
+				var actualSpeed=((FrontLeftWheel.rpm + FrontRightWheel.rpm)/2)*2*Mathf.PI*FrontRightWheel.radius/60*3.6f;
 				var speed=(int)actualSpeed;			
 				
 				if(Constant_Init.IsTouchControls){	
@@ -204,9 +204,9 @@ public class PlayerCar_Script : MonoBehaviour {
 				// reset to upright.
 				if((thisTransform.eulerAngles.z > 75) && (thisTransform.eulerAngles.z < 285)){
 					var uprightAngle=0;
-					var tempPosition4= thisTransform.eulerAngles;
-					tempPosition4.z=uprightAngle;
-					thisTransform.eulerAngles=tempPosition4;
+					var tempAngles= thisTransform.eulerAngles;
+					tempAngles.z=uprightAngle;
+					thisTransform.eulerAngles=tempAngles;
 				}
 			}
 		}

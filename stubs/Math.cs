@@ -142,6 +142,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = MathF.PI;
+
 		public static float Abs(float f) => MathF.Abs(f);
 	}
 }
