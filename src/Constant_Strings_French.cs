@@ -58,12 +58,12 @@ public static string TOUCHCONTROLS_TEXT="Toucher";
 
 /// <summary>
 /// Replaces the shared store with French, except prodName. Any field left out here keeps the
-/// previous language's text, so each new shared string needs a line in all four tables.
+/// previous language's text, so each new shared string needs a line in all nine tables.
 /// </summary>
 public virtual void setLangStrings()
 {	
 	// The assignment order does not matter, since every line writes a separate field, but the full
-	// set must match the other three tables.
+	// set must match the other eight tables.
 	Constant_Strings.WINNER = WINNER;
 	Constant_Strings.LOOSER = LOOSER;
 	Constant_Strings.FIRST_PLACE = FIRST_PLACE;

@@ -188,8 +188,4 @@ public class Constant_Strings_German : MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Constant_Strings_German()
-    {
-    }
 }

@@ -182,8 +182,4 @@ public class Constant_Strings_Japanese : MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Constant_Strings_Japanese()
-    {
-    }
 }

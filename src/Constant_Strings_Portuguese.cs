@@ -191,8 +191,4 @@ public class Constant_Strings_Portuguese : MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public Constant_Strings_Portuguese()
-    {
-    }
 }
